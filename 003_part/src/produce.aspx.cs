@@ -1,0 +1,178 @@
+using System;
+using System.Data;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+public partial class Admin_produce : System.Web.UI.Page
+{
+    private OleDbClass xgl = new OleDbClass();
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        Inc.IsAdminLogin();
+        if (!IsPostBack)
+        {
+            string action = "";
+            if (Request.QueryString["action"] != null)
+            {
+                action = Request.QueryString["action"].ToString();
+                switch (action)
+                {
+                    case "add":
+                        MultiView1.ActiveViewIndex = 1;
+                        ddlbind();
+                        break;
+                    case "edit":
+                        MultiView1.ActiveViewIndex = 1;
+                        ddlbind();
+                        showinfo();
+                        Button2.Text = "修改产品";
+                        break;
+                    case "list":
+                        MultiView1.ActiveViewIndex = 0;
+                        Bind();
+                        break;
+                }
+            }
+            else
+            {
+                MultiView1.ActiveViewIndex = 0;
+                Bind();
+            }
+        }
+    }
+
+    private void Bind()
+    {
+        string sql = "";
+        string typeId = "";
+        if (Request.QueryString["pid"] != null)
+        {
+            typeId = int.Parse(Request.QueryString["pid"].ToString()).ToString();
+            sql = "select id,pname,ptypeid,sh,subtime,pic from Product where ptypeid =" + typeId;
+        }
+        else
+        {
+            sql = "select a.*,b.type from Product a left join lm b on a.ptypeid=b.id order by a.id desc";
+        }
+        DataSet ds = xgl.databind(sql);
+        if (ds.Tables[0].Rows.Count > 0)
+        {
+            pager.RecordCount = ds.Tables[0].Rows.Count;
+            ds = xgl.databind_page(sql, pager.PageSize * (pager.CurrentPageIndex - 1), pager.PageSize, "zhongbiao");
+            GridView1.DataSource = ds;
+            GridView1.DataBind();
+            pager.CustomInfoText = " 共有记录<font color=\"red\"><b>" + pager.RecordCount.ToString() + "</b></font>条&nbsp;&nbsp;";
+            pager.CustomInfoText += " 第<font color=\"red\"><b>" + pager.CurrentPageIndex.ToString() + "</b></font>/";
+            pager.CustomInfoText += " <font color=\"red\"><b>" + pager.PageCount.ToString() + "</b></font>页&nbsp;&nbsp;";
+        }
+    }
+
+    protected void GridView1_RowDeleting(object sender, GridViewDeleteEventArgs e)
+    {
+        int id = (int)GridView1.DataKeys[e.RowIndex].Value;
+        Response.Write(id);
+        string sql = "DELETE FROM Product where id=" + id;
+        xgl.executeData(sql);
+        Bind();
+    }
+
+    protected void pager_PageChanged(object src, Wuqi.Webdiyer.PageChangedEventArgs e)
+    {
+        pager.CurrentPageIndex = e.NewPageIndex;
+        Bind();
+    }
+
+    protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
+    {
+        if (e.Row.RowIndex >= 0)
+        {
+            e.Row.Attributes.Add("onMouseOver", "currentcolor=this.style.backgroundColor;this.style.backgroundColor='#f8f8cc'");
+            e.Row.Attributes.Add("onMouseOut", "this.style.backgroundColor=currentcolor");
+        }
+    }
+
+    public void ddlbind()
+    {
+        string sql = "select * from lm where lm='product' ";
+        DataSet ds = xgl.databind(sql);
+        DropDownList1.DataSource = ds;
+        DropDownList1.DataTextField = "type";
+        DropDownList1.DataValueField = "id";
+        DropDownList1.DataBind();
+        DropDownList1.Items.Insert(0, new ListItem("--请选择类型--", "0"));
+    }
+
+    private void showinfo()
+    {
+        string sql = "select top 1 * from Product where id=" + int.Parse(Request.QueryString["pid"]);
+        DataTable dt = xgl.databind(sql).Tables[0];
+        DropDownList1.SelectedValue = dt.Rows[0]["Ptypeid"].ToString();
+        TextBox＿name.Text = dt.Rows[0]["pname"].ToString();
+        remark.Text = dt.Rows[0]["Product_remark"].ToString();
+        TextBox_in.Text = dt.Rows[0]["marketprice"].ToString();
+        TextBox1.Text = dt.Rows[0]["memberprice"].ToString();
+        tblguige.Text = dt.Rows[0]["pguige"].ToString();
+        tblnum.Text = dt.Rows[0]["pnum"].ToString();
+        tbldanwei.Text = dt.Rows[0]["pdanwei"].ToString();
+        FCKeditor1.Value = dt.Rows[0]["Pintroduce"].ToString();
+        lblImgurl.Text = dt.Rows[0]["pic"].ToString();
+        lblImage.Text = "<img src='../UpLoads/product/small/" + dt.Rows[0]["pic"].ToString() + "' width='168' height='163'/>";
+        if (dt.Rows[0]["sh"].ToString() == "1")
+        {
+            CheckBox1.Checked = true;
+        }
+        if (dt.Rows[0]["index_show"].ToString() == "1")
+        {
+            CheckBox2.Checked = true;
+        }
+    }
+
+    protected void Button2_Click(object sender, EventArgs e)
+    {
+        Response.Redirect("shiyong.aspx");
+    }
+
+    protected void Button1_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            if (imageUpload.PostedFile.FileName == "")
+            {
+                Response.Write("<Script>alert('请先选择上传的图片')</Script>");
+                return;
+            }
+            string year = DateTime.Now.Year.ToString();
+            string month = DateTime.Now.Month.ToString();
+            string day = DateTime.Now.Day.ToString();
+            string hour = DateTime.Now.Hour.ToString();
+            string minute = DateTime.Now.Minute.ToString();
+            string second = DateTime.Now.Second.ToString();
+            string smallName = "X" + year + month + day + hour + minute + second;
+            string bigName = "D" + year + month + day + hour + minute + second;
+            string fileName = imageUpload.PostedFile.FileName;
+            string extension = fileName.Substring(fileName.LastIndexOf(".") + 1);
+            string smallPath = Server.MapPath("~\\UpLoads\\product\\small\\") + smallName + "." + extension;
+            string bigPath = Server.MapPath("~\\UpLoads\\product\\") + bigName + "." + extension;
+            if (extension == "jpg" || extension == "bmp" || extension == "gif" || extension == "jpeg")
+            {
+                imageUpload.SaveAs(bigPath);
+                System.Drawing.Image image = System.Drawing.Image.FromFile(bigPath);
+                System.Drawing.Image thumbnail = image.GetThumbnailImage(120, 85, null, IntPtr.Zero);
+                thumbnail.Save(smallPath);
+                image.Dispose();
+                thumbnail.Dispose();
+                lblImage.Text = "<img src='../UpLoads/product/small/" + smallName + "." + extension + "' width='120' height='85'/>";
+                lblImgurl.Text = smallName + "." + extension;
+            }
+            else
+            {
+                Response.Write("<Script>alert('图片格式不正确')</Script>");
+            }
+        }
+        catch
+        {
+            Response.Write("<Script>alert('上传失败')</Script>");
+        }
+    }
+}
