@@ -1,5 +1,4 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="AboutUS.aspx.cs" Inherits="Admin_AboutUS" Title="关于我们" %>
-<%@ Register TagPrefix="Editor" Namespace="eWorld.UI" Assembly="eWorld.UI" %>
 <%@ Register Src="Menu.ascx" TagName="Menu" TagPrefix="uc1" %>
 <%@ Register TagPrefix="FCKeditorV2" Namespace="FredCK.FCKeditorV2" Assembly="FredCK.FCKeditorV2" %>
 

@@ -155,8 +155,8 @@ public partial class Admin_CengGongAL : System.Web.UI.Page
         string imagename1 = "D" + dt1 + dt2 + dt3 + dt4 + dt5 + dt6;
         string filename = imageUpload.PostedFile.FileName;
         string fileastype = filename.Substring(filename.LastIndexOf(".") + 1);
-        string p_1 = Server.MapPath("~\\UpLoads\\anli\\small\\") + imagename + "." + fileastype;
-        string p_2 = Server.MapPath("~\\UpLoads\\anli\\") + imagename1 + "." + fileastype;
+        string p_1 = Server.MapPath("~/UpLoads/anli/small/") + imagename + "." + fileastype;
+        string p_2 = Server.MapPath("~/UpLoads/anli/") + imagename1 + "." + fileastype;
         if (fileastype == "jpg" || fileastype == "bmp" || fileastype == "gif" || fileastype == "jpeg")
         {
             imageUpload.SaveAs(p_2);

@@ -190,7 +190,7 @@ public partial class Admin_XinLiCeSi : System.Web.UI.Page
         {
             string sql = "delete from news where id in (" + id + ")";
             xgl.executeData(sql);
-            Inc.MsgBox2("删除成功！", "news_list.aspx");
+            Inc.MsgBox2("删除成功！", "Admin-NewsList.aspx");
         }
         else
         {

@@ -138,7 +138,6 @@ if(document.all&&clock) tid=setTimeout("stock();",100);else if(document.getEleme
                                 </asp:TemplateField>
                                 <asp:CommandField ShowDeleteButton="True" ShowEditButton="True" DeleteText="&lt;img width='15' height='15' src='/images/Del.gif' border=0  onclick='return confirm();'&gt;"
                                     EditText="&lt;img src='/images/edit.gif' width='15' height='16' border='0'&gt;">
-                                    <EditItemStyle HorizontalAlign="Center" />
                                     <ItemStyle HorizontalAlign="Center" />
                                 </asp:CommandField>
                             </Columns>

@@ -1,7 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeFile="produce.aspx.cs" Inherits="Admin_produce" Title="产品管理" %>
 <%@ Register Src="Menu.ascx" TagName="Menu" TagPrefix="uc1" %>
 <%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="webdiyer" %>
-<%@ Register TagPrefix="Editor" Namespace="eWorld.UI" Assembly="eWorld.UI" %>
 <%@ Register TagPrefix="FCKeditorV2" Namespace="FredCK.FCKeditorV2" Assembly="FredCK.FCKeditorV2" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">
@@ -41,7 +40,7 @@
                             <asp:CheckBox ID="CheckBox1" runat="server" Checked='<%# Eval("index_show") %>' />
                         </EditItemTemplate>
                         <ItemTemplate>
-                            <asp:CheckBox ID="CheckBox2" runat="server" Checked='<%# Eval("index_show") %>' Enabled="False" />
+                            <asp:CheckBox ID="CheckBox2" runat="server" Checked='<%# Convert.ToBoolean(Eval("index_show")) %>' Enabled="False" />
                         </ItemTemplate>
                         <HeaderStyle Width="90px" />
                     </asp:TemplateField>

@@ -152,8 +152,8 @@ public partial class Admin_produce : System.Web.UI.Page
             string bigName = "D" + year + month + day + hour + minute + second;
             string fileName = imageUpload.PostedFile.FileName;
             string extension = fileName.Substring(fileName.LastIndexOf(".") + 1);
-            string smallPath = Server.MapPath("~\\UpLoads\\product\\small\\") + smallName + "." + extension;
-            string bigPath = Server.MapPath("~\\UpLoads\\product\\") + bigName + "." + extension;
+            string smallPath = Server.MapPath("~/UpLoads/product/small/") + smallName + "." + extension;
+            string bigPath = Server.MapPath("~/UpLoads/product/") + bigName + "." + extension;
             if (extension == "jpg" || extension == "bmp" || extension == "gif" || extension == "jpeg")
             {
                 imageUpload.SaveAs(bigPath);

@@ -43,7 +43,7 @@
                         <asp:CheckBox ID="CheckBox1" runat="server" Checked='<%# Eval("indexshow") %>'  />
                     </EditItemTemplate>
                     <ItemTemplate>
-                       <asp:CheckBox ID="CheckBox2" runat="server" Checked='<%# Eval("indexshow") %>' Enabled="False"  />
+                       <asp:CheckBox ID="CheckBox2" runat="server" Checked='<%# Convert.ToBoolean(Eval("indexshow")) %>' Enabled="False"  />
                     </ItemTemplate>
                     <HeaderStyle Width="75px" />
                 </asp:TemplateField>
