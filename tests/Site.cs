@@ -12,7 +12,7 @@ using Xunit;
 // One copy of site/ with a fresh db.mdb, served by run.sh on a free port for all the tests.
 public class Site : IDisposable
 {
-    public static readonly string Root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../.."));
+    public static readonly string Root = Path.GetDirectoryName(Path.GetDirectoryName(Source()));
     public readonly string Dir = Path.Combine(Path.GetTempPath(), "site-" + Guid.NewGuid().ToString("N"));
     public readonly string Base;
     private readonly Process server;
@@ -39,6 +39,8 @@ public class Site : IDisposable
         }
         throw new Exception("the site did not start");
     }
+
+    private static string Source([System.Runtime.CompilerServices.CallerFilePath] string path = "") => path;
 
     public static string Run(string file, params string[] args) => Input(file, "", args);
 
