@@ -138,7 +138,16 @@ public class Web
         var action = new Uri(Url, Attr(Regex.Match(Page, "<form[^>]*>").Value, "action"));
         var content = new MultipartFormDataContent();
         foreach (var f in fields) content.Add(new StringContent(f.Value), f.Key);
-        foreach (var f in files ?? new()) content.Add(new ByteArrayContent(f.Value.Item2), f.Key, f.Value.Item1);
+        foreach (var f in files ?? new())
+        {
+            // The content type a browser sends for the file's extension.
+            var part = new ByteArrayContent(f.Value.Item2);
+            part.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(Path.GetExtension(f.Value.Item1) switch
+            {
+                ".jpg" or ".jpeg" => "image/jpeg", ".gif" => "image/gif", ".png" => "image/png", _ => "application/octet-stream"
+            });
+            content.Add(part, f.Key, f.Value.Item1);
+        }
         return Send(new HttpRequestMessage(HttpMethod.Post, action) { Content = content });
     }
 
