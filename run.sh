@@ -31,7 +31,7 @@ http {
     }
 }
 CONF
-export MONO_IOMAP=all
+export MONO_IOMAP=all TMPDIR="$RUN"
 fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT &
 nginx -c "$RUN/nginx.conf" &
 trap 'kill $! $(jobs -p) 2>/dev/null' INT TERM
