@@ -49,12 +49,12 @@ public partial class product_show : System.Web.UI.Page
         descriptionliteral.Text = DR["Pintroduce"].ToString();
         if (this.getpreProduct(productid) != "")
         {
-            Hl_pre.NavigateUrl = "Product_show.aspx?idd=" + this.getpreProduct(productid);
+            Hl_pre.NavigateUrl = "product_show.aspx?idd=" + this.getpreProduct(productid);
         }
         else { Hl_pre.Text = "没有上一产品"; }
         if (this.getnextProduct(productid) != "")
         {
-            Hl_next.NavigateUrl = "Product_show.aspx?idd=" + this.getnextProduct(productid);
+            Hl_next.NavigateUrl = "product_show.aspx?idd=" + this.getnextProduct(productid);
         }
         else { Hl_next.Text = "没有下一产品"; }
         strsql = "update  Product set hits=hits+1 where id=" + productid;
