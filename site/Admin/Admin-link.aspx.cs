@@ -185,7 +185,7 @@ public partial class Admin_link : System.Web.UI.Page
 
         string ctentType = File1.PostedFile.ContentType;
         bool extAllowed = fileExt == ".gif" || fileExt == ".jpg" || fileExt == ".jpeg" || fileExt == ".bmp";
-        if (extAllowed && (ctentType == "image/gif" || ctentType == "image/pjpeg" | ctentType == "image/jpg" | ctentType == "image/bmp"))
+        if (extAllowed && (ctentType == "image/gif" || ctentType == "image/pjpeg" | ctentType == "image/jpeg" | ctentType == "image/jpg" | ctentType == "image/bmp"))
         {
             File1.PostedFile.SaveAs(HttpContext.Current.Server.MapPath("../uploads/links/") + fileName);
             return fileName;
