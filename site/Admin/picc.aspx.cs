@@ -41,8 +41,8 @@ public partial class Admin_picc : System.Web.UI.Page
                         break;
                     case "tj":
                         MultiView1.ActiveViewIndex = 0;
-                        bind();
                         gettj();
+                        bind();
                         break;
                     default:
                         break;
