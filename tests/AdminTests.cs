@@ -65,7 +65,7 @@ public class AdminTests
         var web = Admin();
         web.Get("/Admin/AboutUS.aspx?id=" + id);
         Assert.Contains("labelBg\">" + label, web.Page);
-        Assert.Contains(">" + site.Sql("select " + column + " from company where id=1") + "</textarea>", web.Page);
+        Assert.Contains(">" + System.Net.WebUtility.HtmlEncode(site.Sql("select " + column + " from company where id=1")) + "</textarea>", web.Page);
         web.Post(new() { ["tblcontent"] = "<p>新的" + column + "</p>", ["Save"] = "保存" });
         Assert.Contains("修改成功", web.Page);
         Assert.Equal("<p>新的" + column + "</p>", site.Sql("select " + column + " from company where id=1"));

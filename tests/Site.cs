@@ -138,7 +138,10 @@ public class Web
         var action = new Uri(Url, Attr(Regex.Match(Page, "<form[^>]*>").Value, "action"));
         var content = new MultipartFormDataContent();
         foreach (var f in fields) content.Add(new StringContent(f.Value), f.Key);
-        foreach (var f in files ?? new())
+        files ??= new();
+        foreach (Match m in Regex.Matches(Page, "<input[^>]*type=\"file\"[^>]*>"))
+            files.TryAdd(Attr(m.Value, "name"), ("\"\"", new byte[0]));  // an empty file input, as a browser posts it
+        foreach (var f in files)
         {
             // The content type a browser sends for the file's extension.
             var part = new ByteArrayContent(f.Value.Item2);
