@@ -15,13 +15,6 @@ public class AdminTests
     private readonly Site site;
     public AdminTests(Site site) { this.site = site; }
 
-    private Web Admin()
-    {
-        var web = new Web(site);
-        web.Login();
-        return web;
-    }
-
     private static string Md5(string s) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(s)));
 
     [Fact]
@@ -46,7 +39,7 @@ public class AdminTests
     [Fact]
     public void Backup_downloads_a_copy_of_the_database()
     {
-        var web = Admin();
+        var web = site.Admin();
         web.Click("Button1");
         Assert.Contains("attachment", web.Response.Content.Headers.ContentDisposition.ToString());
         string copy = Path.GetTempFileName();
@@ -62,7 +55,7 @@ public class AdminTests
     [InlineData(3, "contactus", "联系我们")]
     public void Company_text_shows_and_saves(int id, string column, string label)
     {
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/AboutUS.aspx?id=" + id);
         Assert.Contains("labelBg\">" + label, web.Page);
         Assert.Contains(">" + System.Net.WebUtility.HtmlEncode(site.Sql("select " + column + " from company where id=1")) + "</textarea>", web.Page);
@@ -76,7 +69,7 @@ public class AdminTests
     [Fact]
     public void Managers_are_added_listed_given_a_password_and_deleted()
     {
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Manager.aspx?action=add");
         web.Post(new() { ["ManagerName"] = "bob", ["Password"] = "secret1", ["TextBox1"] = "secret1", ["Save"] = "保存" });
         Assert.Contains("管理员添加成功", web.Page);
@@ -119,7 +112,7 @@ public class AdminTests
     public void News_categories_are_paged_added_renamed_and_deleted()
     {
         for (int i = 0; i < 10; i++) site.Sql("insert into lm(type,lm) values('分类" + i + "','news')");
-        var web = Admin();
+        var web = site.Admin();
         string second = site.Sql("select type from lm where lm='news' limit 1 offset 10");
         web.Get("/Admin/XinLiCeSi_type.aspx");
         Assert.DoesNotContain(second, web.Page);
@@ -148,7 +141,7 @@ public class AdminTests
         for (int i = 1; i <= 16; i++)
             site.Sql("insert into Product(pname,ptypeid,pic,Pintroduce,index_show) values('产品" + i + "',1,'nopic.gif','介绍" + i + "'," + (i % 2) + ")");
         int id = int.Parse(site.Sql("select id from Product where pname='产品16'"));
-        var web = Admin();
+        var web = site.Admin();
         string second = site.Sql("select pname from Product order by id desc limit 1 offset 15");
         web.Get("/Admin/produce.aspx");
         Assert.Contains("产品16", web.Page);
@@ -178,7 +171,7 @@ public class AdminTests
     public void Videos_are_added_edited_uploaded_and_deleted_with_one_on_the_home_page()
     {
         int old = site.Insert("insert into Voice(title,filename,introduce,indexshow) values('旧视频','old.flv','',1)");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/sp.aspx?action=add");
         web.Post(new() { ["Button1"] = "模拟上传" }, new() { ["File1"] = ("clip.flv", new byte[] { 1, 2, 3 }) });
         string name = Regex.Match(web.Page, "value=\"(\\d+\\.flv)\"").Groups[1].Value;

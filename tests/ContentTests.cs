@@ -9,14 +9,6 @@ public class ContentTests
     private readonly Site site;
     public ContentTests(Site site) { this.site = site; }
 
-    private Web Admin()
-    {
-        var web = new Web(site);
-        web.Login();
-        return web;
-    }
-
-
     private static string Row(string page, string text) =>
         Regex.Matches(page, "<tr.*?</tr>", RegexOptions.Singleline).First(r => r.Value.Contains(text)).Value;
 
@@ -34,7 +26,7 @@ public class ContentTests
         for (int i = 1; i <= 11; i++)
             site.Sql("insert into news(typeid,title,author,subtime,content) values(" + t + ",'栏目新闻" + i + "','王','2024-1-1','<p>正文" + i + "</p>')");
         int id = int.Parse(site.Sql("select id from news where title='栏目新闻1'"));
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Admin-NewsList.aspx?action=list");
         web.Post(new() { ["ddltype_s"] = t.ToString(), ["Button1"] = "搜索" });
         Assert.Contains("栏目新闻1<", web.Page);
@@ -68,7 +60,7 @@ public class ContentTests
     public void News_preview_shows_the_row_and_counts_a_hit()
     {
         int id = site.Insert("insert into news(typeid,title,author,subtime,hits,content) values(3,'预览新闻','李四','2024-5-6',4,'<b>预览正文</b>')");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/news_show.aspx?idd=" + id);
         Assert.Contains("lbltitle\">预览新闻<", web.Page);
         Assert.Contains("lblauthor\">李四<", web.Page);
@@ -86,7 +78,7 @@ public class ContentTests
             site.Sql("insert into anli(name,title,url,content,pic,typeid,sh) values('案例名" + i + "','案例标题" + i + "','http://a" + i + "','介绍" + i + "','nopic.gif'," + t + ",1)");
         int id = int.Parse(site.Sql("select id from anli where name='案例名11'"));
         string second = site.Sql("select name from anli order by id desc limit 1 offset 10");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Admin-CengGongAL.aspx?action=list");
         Assert.Contains("案例名11", web.Page);
         Assert.Contains("案例类甲", web.Page);
@@ -121,7 +113,7 @@ public class ContentTests
     public void Categories_of_a_kind_are_listed_added_renamed_and_deleted(string kind)
     {
         Lm("0别的类" + kind, "news");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Admin-Product-type.aspx?action=" + kind);
         web.Post(new() { ["txtAddlei"] = "0新类" + kind, ["Button1"] = "添加类别" });
         int id = int.Parse(site.Sql("select id from lm where lm='" + kind + "' and type='0新类" + kind + "'"));
@@ -144,7 +136,7 @@ public class ContentTests
         int t = Lm("下载类甲", "soft");
         for (int i = 0; i < 10; i++) site.Sql("insert into soft(softname,typeid) values('下载填充',999998)");
         site.Sql("insert into soft(softname,typeid) values('下载末行',999999)");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/soft.aspx?action=add");
         web.Post(new() { ["Button1"] = "上传图片" }, new() { ["File2"] = ("p.jpg", AdminTests.Jpeg) });
         string pic = Value(web.Page, "TextBox3");
@@ -183,7 +175,7 @@ public class ContentTests
     public void Slides_are_added_listed_edited_switched_and_deleted()
     {
         for (int i = 0; i < 10; i++) site.Sql("insert into index_pic(lm,pic,title,tj) values('39','Uploads/magic/x.jpg','幻灯填充',0)");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/picc.aspx?action=add");
         web.Post(new() { ["tbltitle"] = "幻灯甲", ["tblcontent"] = "说明", ["CheckBox1"] = "on", ["BtnUp"] = "添加图片新闻" }, new() { ["FileUpload1"] = ("s.jpg", AdminTests.Jpeg) });
         Assert.Contains("图片上传成功", web.Page);
@@ -225,7 +217,7 @@ public class ContentTests
     public void Nothing_ticked_and_empty_names_are_refused()
     {
         int id = site.Insert("insert into news(typeid,title) values(3,'不删的新闻')");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Admin-NewsList.aspx?action=list");
         web.Click("Button2");
         Assert.Contains("alert('请选择要删除的数据!')", web.Page);
@@ -246,7 +238,7 @@ public class ContentTests
     [Fact]
     public void Uploads_without_a_file_or_of_another_type_are_refused()
     {
-        var web = Admin();
+        var web = site.Admin();
         int files = Directory.GetFiles(Path.Combine(site.Dir, "uploads/anli"), "*", SearchOption.AllDirectories).Length;
         web.Get("/Admin/Admin-CengGongAL.aspx?action=add");
         web.Post(new() { ["Button1"] = "上传缩略图" });

@@ -62,6 +62,14 @@ public class Site : IDisposable
     // Inserts a row and returns its id.
     public int Insert(string sql) => int.Parse(Sql(sql + "; select last_insert_rowid();"));
 
+    // A browser logged in to the admin.
+    public Web Admin()
+    {
+        var web = new Web(this);
+        web.Login();
+        return web;
+    }
+
     public void Dispose()
     {
         server.Kill(true);

@@ -8,13 +8,6 @@ public class VisitorTests
     private readonly Site site;
     public VisitorTests(Site site) { this.site = site; }
 
-    private Web Admin()
-    {
-        var web = new Web(site);
-        web.Login();
-        return web;
-    }
-
     private int Message(string title) =>
         site.Insert("insert into GuestBook(name,subtime,title,content) values('访客','2024-01-01','" + title + "','" + title + "的内容')");
 
@@ -24,7 +17,7 @@ public class VisitorTests
         for (int i = 1; i <= 10; i++) Message("留言" + i + "号");
         int id = Message("待审留言");
         string second = site.Sql("select title from GuestBook order by id desc limit 1 offset 10");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/GuestBook.aspx");
         Assert.Contains("待审留言", web.Page);
         Assert.DoesNotContain(second, web.Page);
@@ -50,7 +43,7 @@ public class VisitorTests
     public void Reply_shows_the_message_and_saves_the_answer_with_its_time()
     {
         int id = Message("要回复的留言");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Reply.aspx?ShowID=" + id);
         Assert.Contains("要回复的留言的内容", web.Page);
         web.Post(new() { ["txtReply"] = "谢谢'来信", ["Button1"] = "回复" });
@@ -62,7 +55,7 @@ public class VisitorTests
     [Fact]
     public void Jobs_are_added_edited_and_deleted()
     {
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Job.aspx?action=add");
         web.Post(new() { ["TextBox_inviter"] = "会计", ["TextBox_shu"] = "2", ["TextBox_address"] = "上海", ["TextBox_deal"] = "面议",
             ["TextBox_qixian"] = "30天", ["FreeTextBox1"] = "持证上岗", ["Save"] = "x" });
@@ -86,7 +79,7 @@ public class VisitorTests
     public void Applications_are_listed_shown_and_deleted()
     {
         int id = site.Insert("insert into job_ac(zhiwei,mane,sex,telephone,email,resumes,subtime) values('司机','李应聘','男','13900001111','li@x.cn','驾龄十年','2024-02-02')");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Job.aspx?action=yp");
         Assert.Contains("李应聘", web.Page);
         Assert.Contains("?action=detail&idd=" + id + "\"", web.Page);
@@ -102,7 +95,7 @@ public class VisitorTests
     [Fact]
     public void Members_are_added_through_the_form_listed_and_deleted()
     {
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Member.aspx");
         web.Post(new() { ["TextBox_username"] = "会员甲", ["TextBox_password"] = "pw1", ["TextBox_question"] = "问", ["TextBox_solution"] = "答",
             ["RadioButtonList1"] = "女", ["TextBox_email"] = "m@x.cn", ["homepage"] = "http://m.cn", ["CompanyName"] = "甲公司",
@@ -120,7 +113,7 @@ public class VisitorTests
     public void Surveys_are_added_edited_shown_one_at_a_time_and_deleted()
     {
         int other = site.Insert("insert into Survey(Title,type,ShowID) values('旧调查',0,1)");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Vote.aspx");
         web.Post(new() { ["txtTitle"] = "新调查", ["ddltype"] = "1", ["Save"] = "x" });
         Assert.Contains("新调查", web.Page);
@@ -147,7 +140,7 @@ public class VisitorTests
     public void Survey_options_are_added_and_deleted()
     {
         int id = site.Insert("insert into Survey(Title,type) values('选项调查',0)");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Vote.aspx?action=add&ShowID=" + id);
         Assert.Contains("选项调查-----调查子项", web.Page);
         web.Post(new() { ["txtItem"] = "很好", ["Button1"] = "x" });
@@ -165,7 +158,7 @@ public class VisitorTests
         for (int i = 1; i <= 11; i++)
             site.Sql("insert into web_link(linkname,linkurl,linklogo,linktype,sh) values('友链" + i + "号','http://l" + i + ".cn','logo" + i + ".gif'," + (i % 2) + ",1)");
         string second = site.Sql("select linkname from web_link order by id desc limit 1 offset 10");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Admin-link.aspx");
         Assert.Contains("<img src='../uploads/links/logo9.gif' alt='友链9号'", web.Page);
         Assert.DoesNotContain("logo10.gif", web.Page);
@@ -195,7 +188,7 @@ public class VisitorTests
     [Fact]
     public void Link_logo_upload_takes_a_gif_or_jpg_image_only()
     {
-        var web = Admin();
+        var web = site.Admin();
         string Upload(string name, byte[] bytes)
         {
             web.Get("/Admin/Admin-link.aspx?action=add");
@@ -214,7 +207,7 @@ public class VisitorTests
     public void An_empty_reply_and_a_blank_option_save_nothing()
     {
         int id = Message("空回复留言");
-        var web = Admin();
+        var web = site.Admin();
         web.Get("/Admin/Reply.aspx?ShowID=" + id);
         web.Post(new() { ["txtReply"] = "", ["Button1"] = "回复" });
         Assert.Equal("/Admin/Reply.aspx", web.Url.AbsolutePath);
