@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -8,9 +7,6 @@ public class ContentTests
 {
     private readonly Site site;
     public ContentTests(Site site) { this.site = site; }
-
-    private static string Row(string page, string text) =>
-        Regex.Matches(page, "<tr.*?</tr>", RegexOptions.Singleline).First(r => r.Value.Contains(text)).Value;
 
     private static string Name(string html, string id) => Regex.Match(html, "name=\"([^\"]*" + id + ")\"").Groups[1].Value;
 
@@ -51,7 +47,7 @@ public class ContentTests
         web.Post(new() { ["ddltype_s"] = t.ToString(), ["Button1"] = "搜索" });
         web.PostBack(web.Target("栏目新闻1<", "删除"));
         Assert.Equal("", site.Sql("select id from news where id=" + id));
-        web.Post(new() { [Name(Row(web.Page, "栏目新闻2<"), "chkExport")] = "on", [Name(Row(web.Page, "栏目新闻3<"), "chkExport")] = "on", ["Button2"] = "删除所选" });
+        web.Post(new() { [Name(web.Row("栏目新闻2<"), "chkExport")] = "on", [Name(web.Row("栏目新闻3<"), "chkExport")] = "on", ["Button2"] = "删除所选" });
         Assert.Contains("删除成功", web.Page);
         Assert.Equal("栏目新闻4", site.Sql("select title from news where typeid=" + t + " and title in ('栏目新闻2','栏目新闻3','栏目新闻4')"));
     }
@@ -120,7 +116,7 @@ public class ContentTests
         Assert.Contains("value=\"0新类" + kind + "\"", web.Page);
         Assert.DoesNotContain("0别的类", web.Page);
 
-        string row = Row(web.Page, "value=\"0新类" + kind + "\"");
+        string row = web.Row("value=\"0新类" + kind + "\"");
         web.Post(new() { [Name(row, "txtName")] = "0改名" + kind, [Name(row, "btnUpdate")] = "修改" });
         Assert.Equal("0改名" + kind, site.Sql("select type from lm where id=" + id));
         Assert.Contains("value=\"0改名" + kind + "\"", web.Page);
@@ -229,7 +225,7 @@ public class ContentTests
         web.Post(new() { ["txtAddlei"] = " ", ["Button1"] = "添加类别" });
         Assert.Contains("alert('类别名称不能为空！')", web.Page);
         Assert.Equal(count, site.Sql("select count(*) from lm"));
-        string row = Row(web.Page, "value=\"0留名\"");
+        string row = web.Row("value=\"0留名\"");
         web.Post(new() { [Name(row, "txtName")] = "", [Name(row, "btnUpdate")] = "修改" });
         Assert.Contains("alert('名称不能为空！')", web.Page);
         Assert.Equal("0留名", site.Sql("select type from lm where id=" + lm));

@@ -168,11 +168,14 @@ public class Web
     public string PostBack(string target, string argument = "") =>
         Post(new() { ["__EVENTTARGET"] = target, ["__EVENTARGUMENT"] = argument });
 
+    // The first table row of the page that holds text.
+    public string Row(string text) =>
+        Regex.Matches(Page, "<tr.*?</tr>", RegexOptions.Singleline).First(r => r.Value.Contains(text)).Value;
+
     // The __doPostBack target in the row that holds text.
     public string Target(string rowText, string linkText)
     {
-        var row = Regex.Matches(Page, "<tr.*?</tr>", RegexOptions.Singleline).First(r => r.Value.Contains(rowText)).Value;
-        return Regex.Match(row, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)[^>]*>" + linkText).Groups[1].Value;
+        return Regex.Match(Row(rowText), "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)[^>]*>" + linkText).Groups[1].Value;
     }
 
     // Logs in through login.aspx, reading the captcha with tesseract and trying again on a miss.
