@@ -153,7 +153,7 @@ public class AdminTests
         Assert.Contains("value=\"产品16\"", web.Page);
         Assert.Contains(">介绍16</textarea>", web.Page);
         Assert.Matches("<option selected=\"selected\" value=\"1\">", web.Page);
-        web.Post(new() { ["Button1"] = "上传缩略图" }, new() { ["imageUpload"] = ("a.jpg", Jpeg) });
+        web.Post(new() { ["Button1"] = "上传缩略图" }, new() { ["imageUpload"] = ("A.JPG", Jpeg) });
         string small = Regex.Match(web.Page, "UpLoads/product/small/(X\\d+\\.jpg)").Groups[1].Value;
         Assert.NotEqual("", small);
         Assert.True(File.Exists(Path.Combine(site.Dir, "uploads/product/small", small)));
@@ -175,7 +175,7 @@ public class AdminTests
         web.Get("/Admin/sp.aspx?action=add");
         web.Post(new() { ["Button1"] = "模拟上传" }, new() { ["File1"] = ("clip.flv", new byte[] { 1, 2, 3 }) });
         string name = Regex.Match(web.Page, "value=\"(\\d+\\.flv)\"").Groups[1].Value;
-        Assert.True(File.Exists(Path.Combine(site.Dir, "uploads/sp", name, "index.html")));
+        Assert.Equal(new byte[] { 1, 2, 3 }, web.Bytes("/uploads/sp/" + name));
         web.Post(new() { ["tblname"] = "新视频", ["tblcontent"] = "简介", ["rblisshow"] = "1", ["Save"] = "保存" });
         Assert.Contains("添加视频文件成功", web.Page);
         Assert.Equal(name + "|1", site.Sql("select filename, indexshow from Voice where title='新视频'"));

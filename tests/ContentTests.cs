@@ -246,5 +246,19 @@ public class ContentTests
         web.Get("/Admin/soft.aspx?action=add");
         web.Post(new() { ["Button3"] = "上传文件" });
         Assert.Equal("上传失败或指定的文件不存在", Value(web.Page, "TextBox4"));
+        web.Post(new() { ["Button3"] = "上传文件" }, new() { ["File1"] = ("run.aspx", new byte[] { 60 }) });
+        Assert.Equal("限制上传！", Value(web.Page, "TextBox4"));
+        web.Get("/Admin/sp.aspx?action=add");
+        web.Post(new() { ["Button1"] = "模拟上传" }, new() { ["File1"] = ("run.aspx", new byte[] { 60 }) });
+        Assert.Equal("限制上传！", Value(web.Page, "tblfilename"));
+
+        web.Get("/Admin/picc.aspx?action=add");
+        web.Post(new() { ["tbltitle"] = "PNG幻灯", ["BtnUp"] = "添加图片新闻" }, new() { ["FileUpload1"] = ("s.png", AdminTests.Jpeg) });
+        Assert.Contains("您选择的图片格式受限", web.Page);
+        Assert.Equal("0", site.Sql("select count(*) from index_pic where title='PNG幻灯'"));
+        int slide = site.Insert("insert into index_pic(lm,pic,title,tj) values('39','Uploads/magic/keep.jpg','留图幻灯',0)");
+        web.Get("/Admin/picc.aspx?action=edit&idd=" + slide);
+        web.Post(new() { ["BtnUp"] = "编辑图片新闻" }, new() { ["FileUpload1"] = ("s.png", AdminTests.Jpeg) });
+        Assert.Equal("Uploads/magic/keep.jpg", site.Sql("select pic from index_pic where id=" + slide));
     }
 }

@@ -146,15 +146,15 @@ public partial class Admin_CengGongAL : System.Web.UI.Page
                  return;
             }          
         string dt1 = DateTime.Now.Year.ToString();
-        string dt2 = DateTime.Now.Month.ToString();
-        string dt3 = DateTime.Now.Day.ToString();
-        string dt4 = DateTime.Now.Hour.ToString();
-        string dt5 = DateTime.Now.Minute.ToString();
-        string dt6 = DateTime.Now.Second.ToString();
+        string dt2 = DateTime.Now.Month.ToString("00");
+        string dt3 = DateTime.Now.Day.ToString("00");
+        string dt4 = DateTime.Now.Hour.ToString("00");
+        string dt5 = DateTime.Now.Minute.ToString("00");
+        string dt6 = DateTime.Now.Second.ToString("00");
         string imagename = "X" + dt1 + dt2 + dt3 + dt4 + dt5 + dt6;
         string imagename1 = "D" + dt1 + dt2 + dt3 + dt4 + dt5 + dt6;
         string filename = imageUpload.PostedFile.FileName;
-        string fileastype = filename.Substring(filename.LastIndexOf(".") + 1);
+        string fileastype = filename.Substring(filename.LastIndexOf(".") + 1).ToLower();
         string p_1 = Server.MapPath("~/UpLoads/anli/small/") + imagename + "." + fileastype;
         string p_2 = Server.MapPath("~/UpLoads/anli/") + imagename1 + "." + fileastype;
         if (fileastype == "jpg" || fileastype == "bmp" || fileastype == "gif" || fileastype == "jpeg")

@@ -179,7 +179,7 @@ public partial class Admin_link : System.Web.UI.Page
             return "上传失败或指定的文件不存在";
         //否则取得文件名
         string fileExt = System.IO.Path.GetExtension(File1.PostedFile.FileName).ToLowerInvariant();
-        string fileName = DateTime.Now.ToString("yyyyMMddhhmmss") + fileExt;
+        string fileName = DateTime.Now.ToString("yyyyMMddHHmmss") + fileExt;
         if ((File1.PostedFile.ContentLength / 1024) > (1024 * 10))
             return "您的文件过大，不能上传！";
 

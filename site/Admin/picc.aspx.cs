@@ -160,7 +160,7 @@ public partial class Admin_picc : System.Web.UI.Page
                 fileName = FileUpload1.PostedFile.FileName;
                 newFileName = fileName.Substring(fileName.LastIndexOf("\\") + 1);
                 fileType = newFileName.Substring(newFileName.LastIndexOf(".") + 1).ToLower();
-                newFileName = DateTime.Now.ToString("yyyyMMddhhmmss") + "." + fileType;
+                newFileName = DateTime.Now.ToString("yyyyMMddHHmmss") + "." + fileType;
                 if (fileType == "jpg" || fileType == "bmp" || fileType == "gif" || fileType == "jpeg")
                 {
                     FileUpload1.PostedFile.SaveAs(Server.MapPath("../Uploads/magic") + "\\" + newFileName);
@@ -168,6 +168,7 @@ public partial class Admin_picc : System.Web.UI.Page
                 else
                 {
                     Inc.MsgBox("您选择的图片格式受限！");
+                    return;
                 }
             }
             strsql = "insert into index_pic (lm,pic,title,content,tj) values ('39','Uploads/magic/" + SqlText(newFileName) + "','" + SqlText(tbltitle.Text) + "','" + SqlText(tblcontent.Value) + "','" + tj + "')";
@@ -181,7 +182,7 @@ public partial class Admin_picc : System.Web.UI.Page
                     fileName = FileUpload1.PostedFile.FileName;
                     newFileName = fileName.Substring(fileName.LastIndexOf("\\") + 1);
                     fileType = newFileName.Substring(newFileName.LastIndexOf(".") + 1).ToLower();
-                    newFileName = DateTime.Now.ToString("yyyyMMddhhmmss") + "." + fileType;
+                    newFileName = DateTime.Now.ToString("yyyyMMddHHmmss") + "." + fileType;
                     if (fileType == "jpg" || fileType == "bmp" || fileType == "gif" || fileType == "jpeg")
                     {
                         FileUpload1.PostedFile.SaveAs(Server.MapPath("../Uploads/magic") + "\\" + newFileName);
@@ -189,6 +190,7 @@ public partial class Admin_picc : System.Web.UI.Page
                     else
                     {
                         Inc.MsgBox("您选择的图片格式受限！");
+                        return;
                     }
                        strsql = "select * from index_pic where id=" + SqlId(id);
                     System.Data.DataSet ds = xgl.databind(strsql);

@@ -66,6 +66,11 @@ public partial class Admin_produce : System.Web.UI.Page
             pager.CustomInfoText += " 第<font color=\"red\"><b>" + pager.CurrentPageIndex.ToString() + "</b></font>/";
             pager.CustomInfoText += " <font color=\"red\"><b>" + pager.PageCount.ToString() + "</b></font>页&nbsp;&nbsp;";
         }
+        else
+        {
+            GridView1.DataSource = ds;
+            GridView1.DataBind();
+        }
     }
 
     protected void GridView1_RowDeleting(object sender, GridViewDeleteEventArgs e)
@@ -143,15 +148,15 @@ public partial class Admin_produce : System.Web.UI.Page
                 return;
             }
             string year = DateTime.Now.Year.ToString();
-            string month = DateTime.Now.Month.ToString();
-            string day = DateTime.Now.Day.ToString();
-            string hour = DateTime.Now.Hour.ToString();
-            string minute = DateTime.Now.Minute.ToString();
-            string second = DateTime.Now.Second.ToString();
+            string month = DateTime.Now.Month.ToString("00");
+            string day = DateTime.Now.Day.ToString("00");
+            string hour = DateTime.Now.Hour.ToString("00");
+            string minute = DateTime.Now.Minute.ToString("00");
+            string second = DateTime.Now.Second.ToString("00");
             string smallName = "X" + year + month + day + hour + minute + second;
             string bigName = "D" + year + month + day + hour + minute + second;
             string fileName = imageUpload.PostedFile.FileName;
-            string extension = fileName.Substring(fileName.LastIndexOf(".") + 1);
+            string extension = fileName.Substring(fileName.LastIndexOf(".") + 1).ToLower();
             string smallPath = Server.MapPath("~/UpLoads/product/small/") + smallName + "." + extension;
             string bigPath = Server.MapPath("~/UpLoads/product/") + bigName + "." + extension;
             if (extension == "jpg" || extension == "bmp" || extension == "gif" || extension == "jpeg")

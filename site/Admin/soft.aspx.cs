@@ -121,6 +121,11 @@ public partial class Admin_soft : System.Web.UI.Page
             pager.CustomInfoText += " 第<font color=\"red\"><b>" + pager.CurrentPageIndex.ToString() + "</b></font>/";
             pager.CustomInfoText += " <font color=\"red\"><b>" + pager.PageCount.ToString() + "</b></font>页&nbsp;&nbsp;";
         }
+        else
+        {
+            GridView1.DataSource = ds;
+            GridView1.DataBind();
+        }
 
     }
     protected void pager_PageChanged(object src, Wuqi.Webdiyer.PageChangedEventArgs e)
@@ -217,7 +222,12 @@ public partial class Admin_soft : System.Web.UI.Page
         {
             return "上传失败或指定的文件不存在";
         }
-        string filePath = DateTime.Now.ToString("yyyyMMddhhmmss") + Path.GetExtension(File1.PostedFile.FileName);
+        string fileExt = Path.GetExtension(File1.PostedFile.FileName).ToLowerInvariant();
+        if (fileExt == ".aspx" || fileExt == ".ashx" || fileExt == ".asmx" || fileExt == ".rem" || fileExt == ".soap")
+        {
+            return "限制上传！";
+        }
+        string filePath = DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(File1.PostedFile.FileName);
         if (!Directory.Exists(Server.MapPath("../uploads/down/")))
         {
             Directory.CreateDirectory(Server.MapPath("../uploads/down/"));

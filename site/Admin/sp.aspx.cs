@@ -144,17 +144,22 @@ public partial class Admin_sp : System.Web.UI.Page
         {
             return "上传失败或指定的文件不存在";
         }
-        string name = DateTime.Now.ToString("yyyyMMddhhmmss") + Path.GetExtension(File1.PostedFile.FileName);
-        if (!Directory.Exists(Server.MapPath("../uploads/sp/" + name)))
+        string fileExt = Path.GetExtension(File1.PostedFile.FileName).ToLowerInvariant();
+        if (fileExt == ".aspx" || fileExt == ".ashx" || fileExt == ".asmx" || fileExt == ".rem" || fileExt == ".soap")
         {
-            Directory.CreateDirectory(Server.MapPath("../uploads/sp/" + name));
+            return "限制上传！";
+        }
+        string name = DateTime.Now.ToString("yyyyMMddHHmmss") + Path.GetExtension(File1.PostedFile.FileName);
+        if (!Directory.Exists(Server.MapPath("../uploads/sp/")))
+        {
+            Directory.CreateDirectory(Server.MapPath("../uploads/sp/"));
         }
         if (File1.PostedFile.ContentLength / 1024 > 10240)
         {
             return "您的文件过大，不能上传！";
         }
-        DirectoryInfo folder = new DirectoryInfo(HttpContext.Current.Server.MapPath("../uploads/sp/" + name + "/"));
-        File1.PostedFile.SaveAs(Path.Combine(folder.FullName, "index.html"));
+        DirectoryInfo folder = new DirectoryInfo(HttpContext.Current.Server.MapPath("../uploads/sp/"));
+        File1.PostedFile.SaveAs(Path.Combine(folder.FullName, name));
         return name;
     }
 }
