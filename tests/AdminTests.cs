@@ -15,7 +15,7 @@ public class AdminTests
     private readonly Site site;
     public AdminTests(Site site) { this.site = site; }
 
-    private static string Md5(string s) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(s)));
+    public static string Md5(string s) => Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(s)));
 
     [Fact]
     public void Login_checks_the_captcha_and_the_password_and_logout_ends_the_session()
@@ -83,6 +83,10 @@ public class AdminTests
         web.PostBack("ManagerList", "Edit$" + ManagerRow("bob"));
         string box = Regex.Match(web.Page, "name=\"([^\"]*ChangPassword)\"").Groups[1].Value;
         web.Post(new() { [box] = "secret3", ["__EVENTTARGET"] = web.Target("ChangPassword", "Update") });
+        Assert.Equal(Md5("secret3"), site.Sql("select pwd from admin where uid='bob'"));
+        web.PostBack("ManagerList", "Edit$" + ManagerRow("bob"));
+        web.Post(new() { [box] = "", ["__EVENTTARGET"] = web.Target("ChangPassword", "Update") });
+        Assert.Contains("管理员的信息修改成功", web.Page);
         Assert.Equal(Md5("secret3"), site.Sql("select pwd from admin where uid='bob'"));
 
         web.Get("/Admin/Manager.aspx?action=list");

@@ -101,7 +101,7 @@ public class VisitorTests
             ["RadioButtonList1"] = "女", ["TextBox_email"] = "m@x.cn", ["homepage"] = "http://m.cn", ["CompanyName"] = "甲公司",
             ["TextBox_address"] = "北京", ["Receiver"] = "收件人", ["TextBox8"] = "100000", ["TextBox_ring"] = "010", ["Fax"] = "011", ["Button1"] = "x" });
         Assert.Contains("注册成功", web.Page);
-        Assert.Equal("pw1|问|答|女|m@x.cn|http://m.cn|甲公司|北京|收件人|100000|010|011",
+        Assert.Equal(AdminTests.Md5("pw1") + "|问|答|女|m@x.cn|http://m.cn|甲公司|北京|收件人|100000|010|011",
             site.Sql("select userpassword,question,solution,sex,email,website,firmname,inaddress,inman,postNO,ring,fax from usercenter where username='会员甲'"));
 
         web.Get("/Admin/Member.aspx");
@@ -143,6 +143,8 @@ public class VisitorTests
         var web = site.Admin();
         web.Get("/Admin/Vote.aspx?action=add&ShowID=" + id);
         Assert.Contains("选项调查-----调查子项", web.Page);
+        int other = site.Insert("insert into Survey(Title,type) values('别的调查',0)");
+        site.Admin().Get("/Admin/Vote.aspx?action=add&ShowID=" + other);  // another admin at another survey
         web.Post(new() { ["txtItem"] = "很好", ["Button1"] = "x" });
         web.Post(new() { ["txtItem"] = "一般", ["Button1"] = "x" });
         Assert.Contains("很好", web.Page);

@@ -36,7 +36,10 @@ public partial class Admin_AboutUS : System.Web.UI.Page
                     break;
             }
             HiddenField1.Value = column;
-            bind(column);
+            if (column != "")
+            {
+                bind(column);
+            }
         }
     }
 

@@ -96,8 +96,8 @@ public partial class Admin_Manager : System.Web.UI.Page
             if (password != "")
             {
                 sql = "update admin set pwd='" + Inc.MD5(password) + "' where id=" + id;
+                xgl.executeData(sql);
             }
-            xgl.executeData(sql);
             Inc.MsgBox2("管理员的信息修改成功!", "?action=list");
         }
         ManagerList.EditIndex = -1;

@@ -35,7 +35,7 @@ public partial class Admin_Member : System.Web.UI.Page
     {
         String strSql;
         strSql = "insert into usercenter(username,userpassword,question,solution,sex,email,website,firmname,inaddress,inman,postNO,ring,fax,join_date)" +
-                "values('" + Inc.replace(TextBox_username.Text) + "','" + Inc.replace(TextBox_password.Text) + "','" + Inc.replace(TextBox_question.Text) + "','" + Inc.replace(TextBox_solution.Text) + "','" + RadioButtonList1.SelectedItem.Value + "','" + Inc.replace(TextBox_email.Text) + "','" + Inc.replace(Request.Form["homepage"]) + "','" + Inc.replace(Request.Form["CompanyName"]) + "','" + Inc.replace(TextBox_address.Text) + "','" + Inc.replace(Request.Form["Receiver"]) + "','" + Inc.replace(TextBox8.Text) + "','" + Inc.replace(TextBox_ring.Text) + "','" + Inc.replace(Request.Form["Fax"]) + "','" + System.DateTime.Now + "')";
+                "values('" + Inc.replace(TextBox_username.Text) + "','" + Inc.MD5(TextBox_password.Text) + "','" + Inc.replace(TextBox_question.Text) + "','" + Inc.replace(TextBox_solution.Text) + "','" + RadioButtonList1.SelectedItem.Value + "','" + Inc.replace(TextBox_email.Text) + "','" + Inc.replace(Request.Form["homepage"]) + "','" + Inc.replace(Request.Form["CompanyName"]) + "','" + Inc.replace(TextBox_address.Text) + "','" + Inc.replace(Request.Form["Receiver"]) + "','" + Inc.replace(TextBox8.Text) + "','" + Inc.replace(TextBox_ring.Text) + "','" + Inc.replace(Request.Form["Fax"]) + "','" + System.DateTime.Now + "')";
         xgl.executeData(strSql);
         Response.Write("<script language=javascript>alert('注册成功！');</script>");
     }

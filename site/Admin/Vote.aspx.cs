@@ -10,7 +10,7 @@ using System.Web.UI.HtmlControls;
 public partial class Admin_Vote : System.Web.UI.Page
 {
     OleDbClass xgl = new OleDbClass();
-    private static int nResult = -1;
+    private int nResult = -1;
     protected void Page_Load(object sender, EventArgs e)
     {
         Inc.IsAdminLogin();
@@ -34,6 +34,7 @@ public partial class Admin_Vote : System.Web.UI.Page
                             {
                                 return;
                             }
+                            ViewState["nResult"] = nResult;
                             Bind(nResult);
                             Label1.Text = getvotename(nResult) + "-----调查子项";
                         }
@@ -47,6 +48,10 @@ public partial class Admin_Vote : System.Web.UI.Page
                 MultiView1.ActiveViewIndex = 0;
                 Bind();
             }
+        }
+        else if (ViewState["nResult"] != null)
+        {
+            nResult = (int)ViewState["nResult"];
         }
     }
     public string getvotename(int idd)

@@ -22,7 +22,7 @@ public partial class Admin_bak : System.Web.UI.Page
         }
         catch (Exception exp)
         {
-            Response.Write("<script>alert('" + exp.Message.ToString() + "')</script>");
+            Response.Write("<script>alert('" + System.Web.HttpUtility.JavaScriptStringEncode(exp.Message) + "')</script>");
         }
 
     }
@@ -35,7 +35,7 @@ public partial class Admin_bak : System.Web.UI.Page
         Response.ContentType = "application/octet-stream";
 
         Response.AppendHeader("Content-Disposition",
-        "attachment;filename=" + System.Web.HttpUtility.UrlEncode(fileSend.FullName, System.Text.Encoding.UTF8));
+        "attachment;filename=" + System.Web.HttpUtility.UrlEncode(fileSend.Name, System.Text.Encoding.UTF8));
         Response.AppendHeader("Content-Length", fileSend.Length.ToString());
         Response.WriteFile(fileSend.FullName);
         System.IO.File.Delete(FullFileName);

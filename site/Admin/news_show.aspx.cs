@@ -21,9 +21,13 @@ public partial class Admin_news_show : System.Web.UI.Page
             Session["nid"] = sID;
         }
         int nID;
-        int.TryParse(Session["nid"].ToString(), out nID);
+        int.TryParse(Convert.ToString(Session["nid"]), out nID);
         String strSql = "select * from news where id=" + nID + "";
         DataSet ds = xgl.databind(strSql);
+        if (ds.Tables[0].Rows.Count == 0)
+        {
+            Response.Write("<script>alert('请选择数据');history.back(1);</script>"); Response.End();
+        }
         lbltitle.Text = ds.Tables[0].Rows[0]["title"].ToString();
         lblauthor.Text = ds.Tables[0].Rows[0]["author"].ToString();
         lblsubtime.Text = ds.Tables[0].Rows[0]["subtime"].ToString();
