@@ -112,8 +112,9 @@ public partial class _Default : System.Web.UI.Page
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
         int flag = 0;
-        // This relies on Showsurvey having stored the type in this session.
-        if (Session["type"].ToString() == "0")
+        // Showsurvey stores the type in this session; when it has none (an expired session, or no
+        // survey shown), the checkbox list is read, and with nothing ticked nothing is counted.
+        if (Convert.ToString(Session["type"]) == "0")
         {
             if (RadioButtonList1.SelectedItem == null)
             {

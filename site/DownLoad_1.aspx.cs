@@ -37,7 +37,12 @@ public partial class DownLoad_1 : System.Web.UI.Page
         int.TryParse(Request.QueryString["idd"], out softid);
         string typeid = softid.ToString();
         string strsql = "select  a.*,b.type as typename  from Soft a left join lm b on a.typeid=b.id  where a.id=" + typeid;
-        DataRow DR = xgl.databind(strsql).Tables[0].Rows[0];
+        DataTable dt = xgl.databind(strsql).Tables[0];
+        if (dt.Rows.Count == 0)
+        {
+            Response.Write("<script>alert('请选择数据');history.back(1);</script>"); Response.End();
+        }
+        DataRow DR = dt.Rows[0];
         sname.Text = DR["softname"].ToString();
         
         IMG1.Src = "uploads/down/" + DR["pic"].ToString().Replace("X", "D");

@@ -23,8 +23,12 @@ public partial class News_show : System.Web.UI.Page
             sid = newsid.ToString();
             Session["nid"] = sid;
         }
-        string sql = "select * from news where id=" + Session["nid"].ToString();
+        string sql = "select * from news where id=" + Convert.ToInt32(Session["nid"]);
         DataSet ds = xgl.databind(sql);
+        if (ds.Tables[0].Rows.Count == 0)
+        {
+            Response.Write("<script>alert('请选择数据');history.back(1);</script>"); Response.End();
+        }
         this.lbltitle.Text = ds.Tables[0].Rows[0]["title"].ToString();
         this.lblauthor.Text = ds.Tables[0].Rows[0]["author"].ToString();
         this.lblsubtime.Text = ds.Tables[0].Rows[0]["subtime"].ToString();

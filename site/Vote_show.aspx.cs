@@ -14,8 +14,8 @@ public partial class Vote_show : System.Web.UI.Page
 
 {
     OleDbClass xgl = new OleDbClass();
-    static int nSurveyID = -1;
-    static double nTotal = 0;
+    int nSurveyID = -1;
+    double nTotal = 0;
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -35,7 +35,12 @@ public partial class Vote_show : System.Web.UI.Page
     private void Gettitle()
     {
         string sql = "SELECT SurveyID,Title FROM Survey WHERE ShowID=1";
-        DataRow DR = xgl.databind(sql).Tables[0].Rows[0];
+        DataTable dt = xgl.databind(sql).Tables[0];
+        if (dt.Rows.Count == 0)
+        {
+            return;
+        }
+        DataRow DR = dt.Rows[0];
         lblTitle.Text = DR["Title"].ToString();
         nSurveyID = int.Parse(DR["SurveyID"].ToString());
     }
@@ -52,7 +57,7 @@ public partial class Vote_show : System.Web.UI.Page
     {
         string sql = "SELECT SUM(Hit) AS Thenum FROM Surveyitem WHERE ParrentID=" + nSurveyID;
         DataRow DR = xgl.databind(sql).Tables[0].Rows[0];
-        nTotal = int.Parse(DR["Thenum"].ToString());
+        nTotal = DR.IsNull("Thenum") ? 0 : int.Parse(DR["Thenum"].ToString());
 
     }
 

@@ -18,7 +18,7 @@ public partial class product_show : System.Web.UI.Page
         if (Request.QueryString["idd"] != null)
         {
             string strtype = Request.QueryString["idd"].Replace("'", "");
-            nID = int.Parse(strtype);
+            int.TryParse(strtype, out nID);
         }
         if (!IsPostBack)
         {
@@ -37,7 +37,12 @@ public partial class product_show : System.Web.UI.Page
     {
         string productid = nID.ToString();
         string strsql = "select * from Product where id=" + productid;
-        DataRow DR = xgl.databind(strsql).Tables[0].Rows[0];
+        DataTable dt = xgl.databind(strsql).Tables[0];
+        if (dt.Rows.Count == 0)
+        {
+            Response.Write("<script>alert('请选择数据');history.back(1);</script>"); Response.End();
+        }
+        DataRow DR = dt.Rows[0];
         productnameliteral.Text = DR["pname"].ToString();      
         IMG1.Src = "uploads/Product/" + DR["pic"].ToString().Replace("X", "D");
         type_1nameliteral.Text = gettypename1(DR["ptypeid"].ToString());

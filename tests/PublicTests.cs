@@ -32,6 +32,12 @@ public class PublicTests
         Assert.Equal("8", site.Sql("select hits from news where id=" + id));
         Assert.Contains("<span id=\"lblhit\">8</span>", Open("/News_show.aspx?sid=" + id));
         Assert.Equal("9", site.Sql("select hits from news where id=" + id));
+
+        var web = new Web(site);
+        Assert.Contains("<script>alert('请选择数据');history.back(1);</script>", web.Get("/News_show.aspx"));
+        Assert.True(web.Response.IsSuccessStatusCode);
+        Assert.Contains("<script>alert('请选择数据');history.back(1);</script>", web.Get("/News_show.aspx?sid=" + (id + 1000)));
+        Assert.True(web.Response.IsSuccessStatusCode);
     }
 
     [Fact]
@@ -67,6 +73,8 @@ public class PublicTests
 
         Assert.Contains("<script>alert('请选择数据');history.back(1);</script>", web.Get("/product_show.aspx"));
         Assert.DoesNotContain("产品名称", web.Page);
+        Assert.Contains("<script>alert('请选择数据');history.back(1);</script>", web.Get("/product_show.aspx?idd=" + (newer + 1000)));
+        Assert.True(web.Response.IsSuccessStatusCode);
     }
 
     [Fact]
