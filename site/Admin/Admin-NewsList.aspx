@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Admin-NewsList.aspx.cs" Inherits="Admin_XinLiCeSi" Title="新闻管理" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Admin-NewsList.aspx.cs" Inherits="Admin_NewsList" Title="新闻管理" %>
 <%@ Register Assembly="AspNetPager" Namespace="Wuqi.Webdiyer" TagPrefix="webdiyer" %>
 <%@ Register TagPrefix="FCKeditorV2" Namespace="FredCK.FCKeditorV2" Assembly="FredCK.FCKeditorV2" %>
 

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-public partial class Admin_XinLiCeSi : System.Web.UI.Page
+public partial class Admin_NewsList : System.Web.UI.Page
 {
     OleDbClass xgl = new OleDbClass();
     protected void Page_Load(object sender, EventArgs e)

@@ -1,6 +1,6 @@
 using System;
 
-public partial class Admin_Help : System.Web.UI.Page
+public partial class Admin_shiyong : System.Web.UI.Page
 {
 
     protected void Page_Load(object sender, EventArgs e)

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="yongwei.aspx.cs" Inherits="Admin_Help" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="yongwei.aspx.cs" Inherits="Admin_yongwei" %>
 
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
