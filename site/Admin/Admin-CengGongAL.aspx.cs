@@ -11,7 +11,6 @@ using System.Drawing;
 public partial class Admin_CengGongAL : System.Web.UI.Page
 {
     OleDbClass xgl = new OleDbClass();
-    string i, v;
     protected void Page_Load(object sender, EventArgs e)
     {
         Inc.IsAdminLogin();
@@ -113,19 +112,18 @@ public partial class Admin_CengGongAL : System.Web.UI.Page
         int nId;
         int.TryParse(idd, out nId);
         string sql = "select top 1 * from anli where id=" + nId + "";
-        DataTable dr = new DataTable();
-        dr = xgl.databind(sql).Tables[0];
-        ddltype.SelectedValue = dr.Rows[0]["typeid"].ToString();
-        tblname.Text = dr.Rows[0]["title"].ToString();
-        tblurl.Text = dr.Rows[0]["url"].ToString();
-        tblintroduce.Value = dr.Rows[0]["content"].ToString();
-        lblImgurl.Text = dr.Rows[0]["pic"].ToString();
-        lblImage.Text = "<img src='../UpLoads/anli/small/" + dr.Rows[0]["pic"].ToString() + "' width='168' height='163'/>";
-        if (dr.Rows[0]["sh"].ToString() == "1")
+        DataTable dt = xgl.databind(sql).Tables[0];
+        ddltype.SelectedValue = dt.Rows[0]["typeid"].ToString();
+        tblname.Text = dt.Rows[0]["title"].ToString();
+        tblurl.Text = dt.Rows[0]["url"].ToString();
+        tblintroduce.Value = dt.Rows[0]["content"].ToString();
+        lblImgurl.Text = dt.Rows[0]["pic"].ToString();
+        lblImage.Text = "<img src='../UpLoads/anli/small/" + dt.Rows[0]["pic"].ToString() + "' width='168' height='163'/>";
+        if (dt.Rows[0]["sh"].ToString() == "1")
         {
             CheckBox1.Checked = true;
         }
-        if (dr.Rows[0]["index_show"].ToString() == "1")
+        if (dt.Rows[0]["index_show"].ToString() == "1")
         {
             CheckBox2.Checked = true;
         }
@@ -145,29 +143,28 @@ public partial class Admin_CengGongAL : System.Web.UI.Page
                 Response.Write("<Script>alert('请先选择上传的图片')</Script>");
                  return;
             }          
-        string dt1 = DateTime.Now.Year.ToString();
-        string dt2 = DateTime.Now.Month.ToString("00");
-        string dt3 = DateTime.Now.Day.ToString("00");
-        string dt4 = DateTime.Now.Hour.ToString("00");
-        string dt5 = DateTime.Now.Minute.ToString("00");
-        string dt6 = DateTime.Now.Second.ToString("00");
-        string imagename = "X" + dt1 + dt2 + dt3 + dt4 + dt5 + dt6;
-        string imagename1 = "D" + dt1 + dt2 + dt3 + dt4 + dt5 + dt6;
-        string filename = imageUpload.PostedFile.FileName;
-        string fileastype = filename.Substring(filename.LastIndexOf(".") + 1).ToLower();
-        string p_1 = Server.MapPath("~/UpLoads/anli/small/") + imagename + "." + fileastype;
-        string p_2 = Server.MapPath("~/UpLoads/anli/") + imagename1 + "." + fileastype;
-        if (fileastype == "jpg" || fileastype == "bmp" || fileastype == "gif" || fileastype == "jpeg")
+        string year = DateTime.Now.Year.ToString();
+        string month = DateTime.Now.Month.ToString("00");
+        string day = DateTime.Now.Day.ToString("00");
+        string hour = DateTime.Now.Hour.ToString("00");
+        string minute = DateTime.Now.Minute.ToString("00");
+        string second = DateTime.Now.Second.ToString("00");
+        string smallName = "X" + year + month + day + hour + minute + second;
+        string bigName = "D" + year + month + day + hour + minute + second;
+        string fileName = imageUpload.PostedFile.FileName;
+        string extension = fileName.Substring(fileName.LastIndexOf(".") + 1).ToLower();
+        string smallPath = Server.MapPath("~/UpLoads/anli/small/") + smallName + "." + extension;
+        string bigPath = Server.MapPath("~/UpLoads/anli/") + bigName + "." + extension;
+        if (extension == "jpg" || extension == "bmp" || extension == "gif" || extension == "jpeg")
         {
-            imageUpload.SaveAs(p_2);
-            System.Drawing.Image img_1 = System.Drawing.Image.FromFile(p_2);
-            System.Drawing.Image.GetThumbnailImageAbort imgCallback = null;
-            System.Drawing.Image img_2 = img_1.GetThumbnailImage(120, 85, imgCallback, new System.IntPtr());
-            img_2.Save(p_1);
-            img_1.Dispose();
-            img_2.Dispose();
-            lblImage.Text = "<img src='../UpLoads/anli/small/" + imagename + "." + fileastype + "' width='120' height='85'/>";
-            lblImgurl.Text = imagename + "." + fileastype;
+            imageUpload.SaveAs(bigPath);
+            System.Drawing.Image image = System.Drawing.Image.FromFile(bigPath);
+            System.Drawing.Image thumbnail = image.GetThumbnailImage(120, 85, null, IntPtr.Zero);
+            thumbnail.Save(smallPath);
+            image.Dispose();
+            thumbnail.Dispose();
+            lblImage.Text = "<img src='../UpLoads/anli/small/" + smallName + "." + extension + "' width='120' height='85'/>";
+            lblImgurl.Text = smallName + "." + extension;
         }
         else
         {
