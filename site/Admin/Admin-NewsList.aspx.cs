@@ -185,7 +185,7 @@ public partial class Admin_NewsList : System.Web.UI.Page
     }
     protected void Button2_Click(object sender, EventArgs e)
     {
-        string id = SeletedID();
+        string id = SelectedID();
         if (id != "")
         {
             string sql = "delete from news where id in (" + id + ")";
@@ -198,7 +198,7 @@ public partial class Admin_NewsList : System.Web.UI.Page
         }
     }
 
-    private string SeletedID()
+    private string SelectedID()
     {
         string id = "";
         for (int i = 0; i < GridView1.Rows.Count; i++)

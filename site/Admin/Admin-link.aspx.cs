@@ -183,9 +183,9 @@ public partial class Admin_link : System.Web.UI.Page
         if ((File1.PostedFile.ContentLength / 1024) > (1024 * 10))
             return "您的文件过大，不能上传！";
 
-        string ctentType = File1.PostedFile.ContentType;
+        string contentType = File1.PostedFile.ContentType;
         bool extAllowed = fileExt == ".gif" || fileExt == ".jpg" || fileExt == ".jpeg" || fileExt == ".bmp";
-        if (extAllowed && (ctentType == "image/gif" || ctentType == "image/pjpeg" | ctentType == "image/jpeg" | ctentType == "image/jpg" | ctentType == "image/bmp"))
+        if (extAllowed && (contentType == "image/gif" || contentType == "image/pjpeg" | contentType == "image/jpeg" | contentType == "image/jpg" | contentType == "image/bmp"))
         {
             File1.PostedFile.SaveAs(HttpContext.Current.Server.MapPath("../uploads/links/") + fileName);
             return fileName;

@@ -14,7 +14,7 @@
 		</div>
         <div class="frame">
             <asp:GridView ID="MyGridView" runat="server" AllowPaging="True" AutoGenerateColumns="False" DataKeyNames="id"
-                OnRowDataBound="MyGridView_RowDateBound" OnRowCommand="MyGridView_RowCommand" OnRowDeleting="MyGridView_RowDeleting"
+                OnRowDataBound="MyGridView_RowDataBound" OnRowCommand="MyGridView_RowCommand" OnRowDeleting="MyGridView_RowDeleting"
                 OnPageIndexChanging="MyGridView_PageIndexChanging" CellPadding="4" Width="100%" BackColor="White" BorderColor="Gainsboro" BorderStyle="None" BorderWidth="1px">
                 <RowStyle BackColor="White" ForeColor="#000066" />
                 <Columns>

@@ -60,7 +60,7 @@ public partial class Admin_GuestBook : System.Web.UI.Page
         DelLeavewords(Convert.ToInt32(IDs));
         Bind();
     }
-    protected void MyGridView_RowDateBound(object sender, GridViewRowEventArgs e)
+    protected void MyGridView_RowDataBound(object sender, GridViewRowEventArgs e)
     {
         LinkButton Delbutton = (LinkButton)e.Row.FindControl("LinkButton2");
         //添加删除提示，当用户按下[删除]的时候提醒是否真的需要删除，用户的失误操作在这里 

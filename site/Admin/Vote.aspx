@@ -16,7 +16,7 @@
         <asp:View ID="View1" runat="server">
         <div class="frame">
             <asp:GridView ID="DiaochaGridView" runat="server" AutoGenerateColumns="False" DataKeyNames="SurveyID"
-                OnRowUpdating="DiaochaoGridView_RowUpdating" OnRowDeleting="DiaochaGridView_RowDeleting" CellPadding="4"
+                OnRowUpdating="DiaochaGridView_RowUpdating" OnRowDeleting="DiaochaGridView_RowDeleting" CellPadding="4"
                 Width="100%" BackColor="White" BorderColor="Gainsboro" BorderStyle="None" BorderWidth="1px">
                 <RowStyle BackColor="White" ForeColor="#000066" />
                 <Columns>

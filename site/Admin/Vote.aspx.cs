@@ -116,7 +116,7 @@ public partial class Admin_Vote : System.Web.UI.Page
         DiaochaGridView.DataBind();
     }
 
-    protected void DiaochaoGridView_RowUpdating(object sender, GridViewUpdateEventArgs e)
+    protected void DiaochaGridView_RowUpdating(object sender, GridViewUpdateEventArgs e)
     {
         int nID = int.Parse(DiaochaGridView.DataKeys[e.RowIndex].Value.ToString());
         xgl.executeData("UPDATE Survey SET ShowID=0");
