@@ -39,13 +39,13 @@ public partial class DownLoad : System.Web.UI.Page
             {
                 // This is a zero-based row offset. For example, with PageSize 10 and page 3 it is
                 // 10 × (3 − 1) = 20, so rows 21 to 30 are shown.
-                int PageIndex = pager.PageSize * (pager.CurrentPageIndex - 1);
+                int nOffset = pager.PageSize * (pager.CurrentPageIndex - 1);
 
-                int PageSize = pager.PageSize;
+                int nPagesize = pager.PageSize;
 
                 // This name must match the table read back from the returned DataSet.
                 String tableName = "info"; //表名称，如果用多联表分页，请在sql语句里起别名
-                Repeater1.DataSource = xgl.databind_page(strSql, PageIndex, PageSize, tableName).Tables[tableName];
+                Repeater1.DataSource = xgl.databind_page(strSql, nOffset, nPagesize, tableName).Tables[tableName];
 
             }
             else

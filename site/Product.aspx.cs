@@ -53,16 +53,14 @@ public partial class Product : System.Web.UI.Page
         Bind();
     }
 
-    public string getdt(string ss)
+    public string getdt(string pic)
     {
-        string aa;
-        string op;
-        op = "";
-        if (ss.IndexOf("X") > -1)
+        string bigpic;
+        bigpic = "";
+        if (pic.IndexOf("X") > -1)
         {
-            aa = ss.Replace('X', 'D');
-            op = aa.ToString();
+            bigpic = pic.Replace('X', 'D');
         }
-        return op;
+        return bigpic;
     }
 }

@@ -24,7 +24,7 @@
                 <asp:TemplateField HeaderText="比例">
                     <ItemTemplate>
                         <div style="background-color:#3366cc;height:10px;width:<%# Imgwidth((int)Eval("Hit")) %>px"></div>
-                        <%# Imgwidth1((int)Eval("Hit")) %>%
+                        <%# Percent((int)Eval("Hit")) %>%
                     </ItemTemplate>
                 </asp:TemplateField>
             </Columns>

@@ -45,7 +45,7 @@ public partial class Vote_show : System.Web.UI.Page
         nSurveyID = int.Parse(DR["SurveyID"].ToString());
     }
 
-    private void Bindsurvey(int nParrentID)
+    private void Bindsurvey(int nSurveyID)
     {
         string sql = "SELECT * FROM Surveyitem WHERE ParrentID=" + nSurveyID;
         DataSet DS = xgl.databind(sql);
@@ -71,7 +71,7 @@ public partial class Vote_show : System.Web.UI.Page
         return dWidth;
     }
 
-    protected string Imgwidth1(int nHit)
+    protected string Percent(int nHit)
     {
         if (nHit < 1 || nTotal < 1)
         {

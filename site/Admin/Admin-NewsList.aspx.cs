@@ -112,12 +112,12 @@ public partial class Admin_NewsList : System.Web.UI.Page
 
         if (pager.RecordCount > 0)
         {
-            int startIndex, endIndex;
+            int startIndex, size;
             string tablename;
             startIndex = pager.PageSize * (pager.CurrentPageIndex - 1);
-            endIndex = pager.PageSize;
+            size = pager.PageSize;
             tablename = "info";
-            GridView1.DataSource = xgl.databind_page(sql, startIndex, endIndex, tablename).Tables[tablename];
+            GridView1.DataSource = xgl.databind_page(sql, startIndex, size, tablename).Tables[tablename];
         }
         else
         {

@@ -52,12 +52,12 @@ public partial class Admin_link : System.Web.UI.Page
 
         if (pager.RecordCount > 0)
         {
-            int startIndex, endIndex;
+            int startIndex, size;
             string tablename;
             startIndex = pager.PageSize * (pager.CurrentPageIndex - 1);
-            endIndex = pager.PageSize;
+            size = pager.PageSize;
             tablename = "info";
-            GridView1.DataSource = xgl.databind_page(sql, startIndex, endIndex, tablename).Tables[tablename];
+            GridView1.DataSource = xgl.databind_page(sql, startIndex, size, tablename).Tables[tablename];
         }
         else
         {
@@ -104,12 +104,12 @@ public partial class Admin_link : System.Web.UI.Page
     }
 
 
-    public string getpic(string s1, string s2,string s3)
+    public string getpic(string linktype, string linklogo, string linkname)
     {
         string imgurl = "";
-        if (s1 != "0")
+        if (linktype != "0")
         {
-            imgurl = "<img src='../uploads/links/" + s2 + "' alt='"+s3+"' height='39px' width='150px' />";
+            imgurl = "<img src='../uploads/links/" + linklogo + "' alt='"+linkname+"' height='39px' width='150px' />";
         }
         return imgurl;
     }
@@ -171,7 +171,7 @@ public partial class Admin_link : System.Web.UI.Page
         string txt = Up(File1);
         TextBox3.Text = txt;
     }
-    public string Up(HtmlInputFile File2)
+    public string Up(HtmlInputFile File1)
     {
         //验证是否有上传
         if (File1.PostedFile.ContentLength.ToString() == "0")

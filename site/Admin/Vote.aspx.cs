@@ -60,9 +60,9 @@ public partial class Admin_Vote : System.Web.UI.Page
         DataRow dr = xgl.databind(strSql).Tables[0].Rows[0];
         return dr[0].ToString();
     }
-    private void Bind(int nSurveyitemID)
+    private void Bind(int nSurveyID)
     {
-        string strSql = "SELECT * FROM Surveyitem WHERE ParrentID=" + nSurveyitemID;
+        string strSql = "SELECT * FROM Surveyitem WHERE ParrentID=" + nSurveyID;
         DataSet ds = xgl.databind(strSql);
 
         SurveyGridView.DataSource = ds;

@@ -103,9 +103,9 @@ public partial class Admin_picc : System.Web.UI.Page
         if (pager.RecordCount > 0)
         {
             int startIndex = pager.PageSize * (pager.CurrentPageIndex - 1);
-            int endIndex = pager.PageSize;
-            string pageview = "info";
-            GridView1.DataSource = xgl.databind_page(strSql, startIndex, endIndex, pageview).Tables[pageview];
+            int size = pager.PageSize;
+            string tablename = "info";
+            GridView1.DataSource = xgl.databind_page(strSql, startIndex, size, tablename).Tables[tablename];
             GridView1.DataKeyNames = new string[] { "id" };
             GridView1.DataBind();
         }

@@ -138,7 +138,7 @@ public partial class Admin_sp : System.Web.UI.Page
         tblfilename.Text = result;
     }
 
-    public string Up(HtmlInputFile File2)
+    public string Up(HtmlInputFile File1)
     {
         if (File1.PostedFile.ContentLength.ToString() == "0")
         {
