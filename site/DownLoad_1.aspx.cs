@@ -20,8 +20,6 @@ public partial class DownLoad_1 : System.Web.UI.Page
         {
             if (Request.QueryString["idd"] != null)
             {
-                string strtype1 = Request.QueryString["idd"].Replace("'", "").ToString();
-
                 Bind();
             }
             else
@@ -35,8 +33,8 @@ public partial class DownLoad_1 : System.Web.UI.Page
     {
         int softid;
         int.TryParse(Request.QueryString["idd"], out softid);
-        string typeid = softid.ToString();
-        string strsql = "select  a.*,b.type as typename  from Soft a left join lm b on a.typeid=b.id  where a.id=" + typeid;
+        string id = softid.ToString();
+        string strsql = "select  a.*,b.type as typename  from Soft a left join lm b on a.typeid=b.id  where a.id=" + id;
         DataTable dt = xgl.databind(strsql).Tables[0];
         if (dt.Rows.Count == 0)
         {
@@ -53,7 +51,7 @@ public partial class DownLoad_1 : System.Web.UI.Page
         sfw.Text = DR["huanjing"].ToString();
         sintroduce.Text = DR["introduce"].ToString();
 
-        strsql = "update  Soft set hits=hits+1 where id=" + typeid;
+        strsql = "update  Soft set hits=hits+1 where id=" + id;
         xgl.executeData(strsql);
     }
 }

@@ -85,8 +85,7 @@ public partial class Admin_Job :System.Web.UI.Page
             }
             EditId.Value = ID;
             strSql = "select * from job where id="+ID+"";
-            DataTable dt = new DataTable();
-            dt = xgl.databind(strSql).Tables[0];
+            DataTable dt = xgl.databind(strSql).Tables[0];
             TextBox_inviter.Text = dt.Rows[0]["inviter"].ToString();
             TextBox_shu.Text = dt.Rows[0]["renshu"].ToString();
             TextBox_address.Text = dt.Rows[0]["address"].ToString();
@@ -171,8 +170,7 @@ public void showdetail()
                 return;
             }
             strSql = "select * from job_ac where id=" + ID + "";
-            DataTable dt = new DataTable();
-            dt = xgl.databind(strSql).Tables[0];
+            DataTable dt = xgl.databind(strSql).Tables[0];
             gangwei.Text = dt.Rows[0]["zhiwei"].ToString();
             xingm.Text = dt.Rows[0]["mane"].ToString();
             xingb.Text = dt.Rows[0]["sex"].ToString();
